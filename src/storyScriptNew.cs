@@ -18,9 +18,8 @@ public class storyScriptNew : MonoBehaviour {
   private float currentWidth;
   private GUIStyle myTextStyle;
   /// <summary>
-  /// Text shown by updateCurrentDialogue. The wrong-spot branches in scenes 23, 37, 52 and 58
-  /// assign it without calling updateCurrentDialogue, so the label only changes when that method
-  /// runs.
+  /// Text shown by updateCurrentDialogue, which follows every assignment, the wrong-spot lines in
+  /// scenes 23, 37, 52 and 58 included.
   /// </summary>
   private string dialogue;
   /// <summary>
@@ -136,8 +135,8 @@ public class storyScriptNew : MonoBehaviour {
   }
 
   /// <summary>
-  /// Pushes the current text to the label and advances to the next line. Call it only for lines
-  /// that should count toward the scene's line sequence.
+  /// Pushes the current text to the label and advances to the next line. In a wrong-spot branch
+  /// the scene's lines are all shown, so the increment changes nothing.
   /// </summary>
   void updateCurrentDialogue(){
     UILabelScript.text = dialogue;
@@ -656,6 +655,7 @@ public class storyScriptNew : MonoBehaviour {
           changePage();
         }else if(checkPosition(new Vector3(400, 490, 0), new Vector3(540, 260, 0))){
           dialogue = "叶梓萱：不准晃来晃去，快去找，这样你会流干的。";
+          updateCurrentDialogue();
           audio.clip = (AudioClip) Resources.Load("sounds/fsound23");
           audio.Play();
           myTimer = 5;
@@ -939,6 +939,7 @@ public class storyScriptNew : MonoBehaviour {
           changePage();
         }else if(checkPosition(new Vector3(250, 470, 0), new Vector3(350, 250, 0))){
           dialogue = "叶梓萱：冷死了，冷死了，冷死了。你快点呀。";
+          updateCurrentDialogue();
           audio.clip = (AudioClip) Resources.Load("sounds/fsound37");
           audio.Play();
           myTimer = 3;
@@ -1142,6 +1143,7 @@ public class storyScriptNew : MonoBehaviour {
           changePage();
         }else if(checkPosition(new Vector3(200, 480, 0), new Vector3(300, 260, 0))){
           dialogue = "叶梓萱：不要闲逛同学，快点把衣服找来，我快冷死啦。";
+          updateCurrentDialogue();
           audio.clip = (AudioClip) Resources.Load("sounds/fsound52");
           audio.Play();
           myTimer = 6;
@@ -1268,6 +1270,7 @@ public class storyScriptNew : MonoBehaviour {
           changePage();
         }else if(checkPosition(new Vector3(420, 240, 0), new Vector3(530, 60, 0))){
           dialogue = "叶梓萱：别闹啦，别闹啦。";
+          updateCurrentDialogue();
           audio.clip = (AudioClip) Resources.Load("sounds/fsound58");
           audio.Play();
           myTimer = 1;
