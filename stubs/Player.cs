@@ -60,11 +60,7 @@ public class Player {
 
   // Calls the script's own method by name, private as it is, as Unity does.
   void call(string method) {
-    try {
-      script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(script, null);
-    } catch(TargetInvocationException e) {
-      throw e.InnerException;
-    }
+    script.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(script, null);
   }
 
   // Usage: [width height], 960 640 when not given. Each line "x y" on standard input is one click.

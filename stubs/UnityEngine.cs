@@ -16,10 +16,6 @@ namespace UnityEngine {
     public AudioSource audio {
       get { return gameObject.GetComponent<AudioSource>(); }
     }
-
-    public T GetComponent<T>() {
-      return gameObject.GetComponent<T>();
-    }
   }
 
   public class Behaviour : Component {
