@@ -86,7 +86,7 @@ public class Player {
       Vector3 click;
       float deltaTime = (float) watch.Elapsed.TotalSeconds;
       watch.Restart();
-      player.Frame(deltaTime, clicks.TryTake(out click) ? click : (Vector3?) null);
+      player.Frame(deltaTime, clicks.TryTake(out click) ? click : null);
       Thread.Sleep(16);
     } while(Application.loadedLevelName == null && !clicks.IsCompleted);
   }
